@@ -69,6 +69,10 @@ public class BasicInteraction : MonoBehaviour
 		    		if(!Hit.collider.GetComponent<TentDoor>().open && CF2Input.GetKeyUp(InteractionKey)){
 		    			Hit.collider.GetComponent<TentDoor>().openzip();
 		    		}
+		    		// One release either opens or closes the door, not both in the same frame.
+		    		else if(Hit.collider.GetComponent<TentDoor>().open && CF2Input.GetKeyUp(InteractionKey)){
+		    			Hit.collider.GetComponent<TentDoor>().closezip();
+		    		}
 				}
                 else if(Hit.collider.GetComponent<TentDoor>() == null){
                 	hand.GetComponent<UnityEngine.UI.Image>().enabled = false;
@@ -78,9 +82,6 @@ public class BasicInteraction : MonoBehaviour
             	{
             	 if(Hit.collider.GetComponent<TentDoor>() != null){
 		    		hand.GetComponent<UnityEngine.UI.Image>().enabled = true;
-		    		if(Hit.collider.GetComponent<TentDoor>().open && CF2Input.GetKeyUp(InteractionKey)){
-			    		Hit.collider.GetComponent<TentDoor>().closezip();
-			    	}
 				}
                 else if(Hit.collider.GetComponent<TentDoor>() == null){
                 	hand.GetComponent<UnityEngine.UI.Image>().enabled = false;

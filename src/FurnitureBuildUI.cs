@@ -54,7 +54,7 @@ public class FurnitureBuildUI : MonoBehaviour
 
             // When hidden, the text keeps its last value, so the name comparisons below still see
             // the previous selection.
-            TextControlSelectedPrefab.text = "选择预制件：" + Placement.CurrentPrefab.name;
+            TextControlSelectedPrefab.text = "Selected Prefab : " + Placement.CurrentPrefab.name;
         }
         else
         {

@@ -85,7 +85,11 @@ public class UISelectionMenu : MonoBehaviour {
 
     private void OnHandleClick(EbsPrefab prefab)
     {
-       
+        // The clicked piece becomes the selection of the scene's placement, ready to place.
+        EbsPlacement Placement = FindObjectOfType<EbsPlacement>();
+        Placement.SelectPrefab(prefab);
+        Placement.ChangeMode(EbsModeEnum.Placement);
+        ClosePanel();
     }
 
     private void ClosePanel()

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Cooking at the campfire; FireBurning switches it off when the fire is out.
+/// </summary>
+public class CookingTrigger : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Switched on and off by PlayerManagement for the sword, sleep and death.
+/// </summary>
+public class PlayerWeapon : MonoBehaviour
+{
+}

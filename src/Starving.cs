@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Switched on by PlayerVitalsExample while its vital is empty, and off again once it refills.
+/// </summary>
+public class Starving : MonoBehaviour
+{
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Every test plays in a fresh scene of the stand-in host.
+/// </summary>
+public abstract class HostTest
+{
+    protected HostTest()
+    {
+        Host.Restart();
+    }
+}
+
+/// <summary>
+/// Builds what the game's scene would hold: objects by name and tag, and the scene fields of a
+/// script filled in.
+/// </summary>
+public static class Scene
+{
+    public static GameObject Object(string name, string tag = "Untagged")
+    {
+        return new GameObject(name) { tag = tag };
+    }
+
+    /// <summary>
+    /// Fills every scene field still empty: an object of that name for a GameObject (with a sound,
+    /// an image, a text, a renderer and an animation, as the scripts use them), a new engine
+    /// component of that type, or an empty array.
+    /// </summary>
+    public static T Wire<T>(T script) where T : Component
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (f.GetValue(script) != null)
+            {
+                continue;
+            }
+            if (f.FieldType == typeof(GameObject))
+            {
+                f.SetValue(script, Prop(f.Name));
+            }
+            else if (f.FieldType == typeof(Transform))
+            {
+                f.SetValue(script, new GameObject(f.Name).transform);
+            }
+            else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace.StartsWith("UnityEngine"))
+            {
+                GameObject go = new GameObject(f.Name);
+                f.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(f.FieldType).Invoke(go, null));
+            }
+            else if (f.FieldType.IsArray)
+            {
+                f.SetValue(script, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+            }
+        }
+        return script;
+    }
+
+    public static GameObject Prop(string name)
+    {
+        GameObject go = new GameObject(name);
+        go.AddComponent<AudioSource>();
+        go.AddComponent<Image>();
+        go.AddComponent<Text>();
+        go.AddComponent<MeshRenderer>();
+        go.AddComponent<Animation>();
+        return go;
+    }
+
+    /// <summary>
+    /// The canvas tagged GameCanvas with its message panel.
+    /// </summary>
+    public static CraftingAndHealthMsgs Canvas()
+    {
+        GameObject canvas = Object("GameCanvas", "GameCanvas");
+        return Wire(canvas.AddComponent<CraftingAndHealthMsgs>());
+    }
+
+    public static UI_Inventory Inventory()
+    {
+        return Object("UltimateInventoryPro", "UltimateInv").AddComponent<UI_Inventory>();
+    }
+
+    /// <summary>
+    /// An item as its prefab would be: not in the world, carrying its inventory id.
+    /// </summary>
+    public static GameObject Item(string name, int id)
+    {
+        GameObject item = Object(name);
+        item.AddComponent<UI_Item>().itemID = id;
+        item.SetActive(false);
+        return item;
+    }
+
+    /// <summary>
+    /// Gives the inventory that many of the item, as picking them up would.
+    /// </summary>
+    public static void Give(UI_Inventory inventory, int id, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            inventory.PickupItem(Item("item", id));
+        }
+    }
+
+    public static T Enter<T>(T trigger, GameObject other) where T : Component
+    {
+        trigger.gameObject.SendMessage("OnTriggerEnter", Collider(other));
+        return trigger;
+    }
+
+    public static void Stay(Component trigger, GameObject other)
+    {
+        trigger.gameObject.SendMessage("OnTriggerStay", Collider(other));
+    }
+
+    public static void Exit(Component trigger, GameObject other)
+    {
+        trigger.gameObject.SendMessage("OnTriggerExit", Collider(other));
+    }
+
+    static Collider Collider(GameObject other)
+    {
+        return other.GetComponent<Collider>() ?? other.AddComponent<BoxCollider>();
+    }
+}
