@@ -49,7 +49,7 @@ public static class Scene
             {
                 f.SetValue(script, new GameObject(f.Name).transform);
             }
-            else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace.StartsWith("UnityEngine"))
+            else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace != null && f.FieldType.Namespace.StartsWith("UnityEngine"))
             {
                 GameObject go = new GameObject(f.Name);
                 f.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(f.FieldType).Invoke(go, null));
