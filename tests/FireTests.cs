@@ -6,8 +6,8 @@ public class FireTests : HostTest
     [Fact]
     public void ACampfireBurnsItsLogsDownToAshAndStopsWarmingAndCooking()
     {
-        Scene.Object("AdvancedPlayerMobile", "Player").AddComponent<PlayerVitalsExample>();
-        CookingSmeltingInfo cooking = Scene.Object("GameCanvas").AddComponent<CookingSmeltingInfo>();
+        Scene.Player();
+        CookingSmeltingInfo cooking = GameObject.Find("GameCanvas").AddComponent<CookingSmeltingInfo>();
         cooking.FireReadyForCooking = true;
         GameObject campfire = Scene.Object("DynamicCampFire");
         campfire.AddComponent<PlayerVitalsFire>();
@@ -48,9 +48,7 @@ public class FireTests : HostTest
 
     FirePlaceBurning FirePlace()
     {
-        Scene.Object("UniStormSystemEditor").AddComponent<UniStormMobileWeatherSystem_C>().temperature = 70;
-        player = Scene.Object("AdvancedPlayerMobile", "Player").AddComponent<PlayerVitalsExample>();
-        Scene.Wire(player);
+        player = Scene.Player();
         inventory = Scene.Inventory();
         FirePlaceBurning fireplace = Scene.Wire(Scene.Object("FirePlace").AddComponent<FirePlaceBurning>());
         fireplace.spawncharcpos.transform.position = new Vector3(1, 0, 1);

@@ -82,6 +82,39 @@ public static class Scene
         return Wire(canvas.AddComponent<CraftingAndHealthMsgs>());
     }
 
+    /// <summary>
+    /// The weather object at 45 degrees from 8:00, with its clock.
+    /// </summary>
+    public static UniStormMobileWeatherSystem_C Weather()
+    {
+        UniStormMobileWeatherSystem_C weather = Object("UniStormSystemEditor").AddComponent<UniStormMobileWeatherSystem_C>();
+        weather.temperature = 45;
+        weather.gameObject.AddComponent<UniStorm_Clock_C>();
+        return weather;
+    }
+
+    /// <summary>
+    /// The player tagged Player with its vitals, health and conditions, in the scene's weather and
+    /// canvas (made if there are none yet).
+    /// </summary>
+    public static PlayerVitalsExample Player(string name = "AdvancedPlayerMobile")
+    {
+        UniStormMobileWeatherSystem_C weather = UnityEngine.Object.FindObjectOfType<UniStormMobileWeatherSystem_C>() ?? Weather();
+        CraftingAndHealthMsgs canvas = UnityEngine.Object.FindObjectOfType<CraftingAndHealthMsgs>() ?? Canvas();
+        GameObject player = Object(name, "Player");
+        player.AddComponent<PlayerHealth1>();
+        player.AddComponent<Starving>();
+        player.AddComponent<Freezing>();
+        player.AddComponent<Drowning>();
+        player.AddComponent<Dehidrated>();
+        PlayerVitalsExample vitals = player.AddComponent<PlayerVitalsExample>();
+        vitals.AdvancedPlayerMobile = player;
+        vitals.GameCanvas = canvas.gameObject;
+        vitals.clock = weather.gameObject;
+        vitals.ChangePlayerSpeeds = player.AddComponent<vp_FPController>();
+        return Wire(vitals);
+    }
+
     public static UI_Inventory Inventory()
     {
         return Object("UltimateInventoryPro", "UltimateInv").AddComponent<UI_Inventory>();

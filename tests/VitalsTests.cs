@@ -7,31 +7,15 @@ public class VitalsTests : HostTest
     UniStormMobileWeatherSystem_C weather;
     CraftingAndHealthMsgs canvas;
 
-    /// <summary>
-    /// The weather at 45 degrees, from minute 0 of 8:00, and the canvas.
-    /// </summary>
     void World()
     {
-        weather = Scene.Object("UniStormSystemEditor").AddComponent<UniStormMobileWeatherSystem_C>();
-        weather.temperature = 45;
-        weather.gameObject.AddComponent<UniStorm_Clock_C>();
+        weather = Scene.Weather();
         canvas = Scene.Canvas();
     }
 
-    PlayerVitalsExample Player(string name = "AdvancedPlayerMobile")
+    static PlayerVitalsExample Player(string name = "AdvancedPlayerMobile")
     {
-        GameObject player = Scene.Object(name, "Player");
-        player.AddComponent<PlayerHealth1>();
-        player.AddComponent<Starving>();
-        player.AddComponent<Freezing>();
-        player.AddComponent<Drowning>();
-        player.AddComponent<Dehidrated>();
-        PlayerVitalsExample vitals = player.AddComponent<PlayerVitalsExample>();
-        vitals.AdvancedPlayerMobile = player;
-        vitals.GameCanvas = canvas.gameObject;
-        vitals.clock = weather.gameObject;
-        vitals.ChangePlayerSpeeds = player.AddComponent<vp_FPController>();
-        return Scene.Wire(vitals);
+        return Scene.Player(name);
     }
 
     PlayerVitalsExample Vitals(string name = "AdvancedPlayerMobile")
@@ -248,7 +232,8 @@ public class VitalsTests : HostTest
         PlayerMsgManager messages = Scene.Object("MiniMapCircle").AddComponent<PlayerMsgManager>();
         messages.gameObject.AddComponent<AudioSource>();
         messages.playersounds = new[] { new AudioClip() };
-        Scene.Wire(messages);
+        messages.MsgText = canvas.MsgText;
+        messages.PlayerMessages = canvas.PlayerMessages;
         SurvivalTime survival = Scene.Wire(Scene.Object("SurvivalTime").AddComponent<SurvivalTime>());
         Host.Frame();
         health.health = 80;
@@ -258,6 +243,11 @@ public class VitalsTests : HostTest
 
         Assert.Equal(85, health.health);
         Assert.Equal(65, vitals.ffood);
+
+        Host.Run(6.9f);
+        Assert.True(canvas.MsgText.enabled);
+        Host.Run(0.2f);
+        Assert.False(canvas.MsgText.enabled);
 
         while (health.health > 0)
         {

@@ -9,8 +9,7 @@ public class WaterTests : HostTest
 
     void Player()
     {
-        Scene.Object("UniStormSystemEditor").AddComponent<UniStormMobileWeatherSystem_C>();
-        vitals = Scene.Wire(Scene.Object("AdvancedPlayerMobile", "Player").AddComponent<PlayerVitalsExample>());
+        vitals = Scene.Player();
         truck = Scene.Object("Pickup", "Truck");
         truck.AddComponent<Rigidbody>();
         truck.transform.position = new Vector3(0, 1, 0);

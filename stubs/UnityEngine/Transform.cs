@@ -65,12 +65,12 @@ namespace UnityEngine
 
         public void Rotate(Vector3 eulers)
         {
-            localRotation = localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z);
+            localRotation = Quaternion.Normalize(localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z));
         }
 
         public void Rotate(Vector3 axis, float angle)
         {
-            localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
+            localRotation = Quaternion.Normalize(localRotation * Quaternion.AngleAxis(angle, axis));
         }
     }
 }
