@@ -20,6 +20,7 @@ public class AdTests : HostTest
         Shopping shop = Shop();
         AdMobScript ads = Scene.Object("AdMob").AddComponent<AdMobScript>();
         ads.shop = shop.gameObject;
+        shop.RewardIcon.SetActive(false);
         Host.Frame();
 
         ads.ShowRewardBasedAd();

@@ -37,6 +37,8 @@ public class AirplaneTests : HostTest
         Scene.Wire(door);
         door.myFuelConvertor.AddComponent<FuelNeedle>();
         door.exitpos.transform.position = new Vector3(-5, 0, 0);
+        door.EnterPlaneBtn.SetActive(false);
+        door.PlaneFuelFillMsg.SetActive(false);
         AirplaneDamage damage = plane.GetComponent<AirplaneDamage>();
         damage.EnterPlane = door.gameObject;
         damage.AirPlane = plane;
@@ -87,7 +89,6 @@ public class AirplaneTests : HostTest
     public void ANonOwnerGetsTheMessageInsteadOfTheButton()
     {
         EnterAirPlane door = Door();
-        door.EnterPlaneBtn.SetActive(false);
         door.dontownairplane.SetActive(false);
         Host.Frame();
 

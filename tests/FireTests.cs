@@ -19,6 +19,7 @@ public class FireTests : HostTest
         fire.CraftedCampfire.AddComponent<vp_Remover>().enabled = false;
         Scene.Wire(fire);
         fire.Ashpile.SetActive(false);
+        fire.FireEffects.SetActive(false);
         fire.FireWoodLit = 460;
         Host.Frame();
 

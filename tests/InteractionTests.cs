@@ -35,6 +35,7 @@ public class InteractionTests : HostTest
         View();
         TentDoor door = Scene.Wire(Aimed("TentDoor").AddComponent<TentDoor>());
         door.DoorOpenPos.transform.rotation = Quaternion.Euler(0, 90, 0);
+        hand.enabled = false;
         Host.Frame();
 
         Assert.True(hand.enabled);

@@ -74,12 +74,13 @@ public static class Scene
     }
 
     /// <summary>
-    /// The canvas tagged GameCanvas with its message panel.
+    /// The canvas tagged GameCanvas with its message panel, hidden.
     /// </summary>
     public static CraftingAndHealthMsgs Canvas()
     {
-        GameObject canvas = Object("GameCanvas", "GameCanvas");
-        return Wire(canvas.AddComponent<CraftingAndHealthMsgs>());
+        CraftingAndHealthMsgs messages = Wire(Object("GameCanvas", "GameCanvas").AddComponent<CraftingAndHealthMsgs>());
+        messages.PlayerMessages.GetComponent<Image>().enabled = false;
+        return messages;
     }
 
     /// <summary>

@@ -22,7 +22,11 @@ public class ShopTests : HostTest
         shop.Banana = Scene.Item("Banana", Banana);
         shop.DailyRewards = Scene.Object("DailyRewards");
         shop.DailyRewards.AddComponent<GameSlyce.PlayerData>();
-        return Scene.Wire(shop);
+        Scene.Wire(shop);
+        shop.ShopMenu.SetActive(false);
+        shop.FoodItems.SetActive(false);
+        shop.BuyBannanaCheck.SetActive(false);
+        return shop;
     }
 
     [Fact]
@@ -103,6 +107,7 @@ public class ShopTests : HostTest
         hours.VoiceTrigger = voice.gameObject;
         hours.player = player;
         hours.ShopClosed = new[] { Scene.Object("ClosedSign") };
+        hours.ShopClosed[0].SetActive(false);
         hours.ShopOpen = new[] { Scene.Object("OpenSign") };
         Scene.Wire(hours).leavepos.transform.position = new Vector3(0, 0, -10);
         isplayershoppingtrigger floor = Scene.Object("ShopFloor").AddComponent<isplayershoppingtrigger>();
@@ -151,6 +156,7 @@ public class ShopTests : HostTest
         door.Inshop.SetActive(false);
         door.EnterButton.SetActive(false);
         door.ExitButton.SetActive(false);
+        door.BlackScreen.SetActive(false);
         return door;
     }
 
@@ -202,6 +208,7 @@ public class ShopTests : HostTest
         recovery.TruckPos.transform.position = new Vector3(1, 2, 3);
         recovery.Truck.transform.position = new Vector3(50, -4, 50);
         recovery.RecoverTruckCheck.SetActive(false);
+        recovery.NoVehicleTxt.SetActive(false);
         return recovery;
     }
 

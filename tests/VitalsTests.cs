@@ -235,6 +235,7 @@ public class VitalsTests : HostTest
         messages.MsgText = canvas.MsgText;
         messages.PlayerMessages = canvas.PlayerMessages;
         SurvivalTime survival = Scene.Wire(Scene.Object("SurvivalTime").AddComponent<SurvivalTime>());
+        survival.DeathScreen.SetActive(false);
         Host.Frame();
         health.health = 80;
         vitals.ffood = 50;
@@ -288,6 +289,7 @@ public class VitalsTests : HostTest
     {
         PlayerVitalsExample vitals = Vitals();
         UniStorm_Clock_C clock = weather.GetComponent<UniStorm_Clock_C>();
+        vitals.SleepWarningMsg.SetActive(false);
 
         vitals.Tired();
         Host.Press("Run");

@@ -266,6 +266,7 @@ public class WorldTests : HostTest
         Assert.Equal(new[] { 1f, 2f, 3f, 1f }, seen);
 
         ShowHideCamButtons buttons = Scene.Wire(Scene.Object("CamButtons").AddComponent<ShowHideCamButtons>());
+        buttons.opencb.SetActive(false);
         buttons.hidebuttons();
 
         Assert.True(buttons.opencb.activeSelf);
