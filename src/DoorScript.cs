@@ -7,8 +7,6 @@ public class DoorScript : MonoBehaviour
 {
     public Vector3 OpenAngle = new Vector3(0, 90, 0);
 
-    public AudioSource Source;
-
     /// <summary>
     /// Starts closed, so the first interaction opens the door.
     /// </summary>
@@ -20,11 +18,6 @@ public class DoorScript : MonoBehaviour
             transform.Rotate(-OpenAngle);
         else
             transform.Rotate(OpenAngle);
-
-        if (Source != null)
-        {
-            Source.Play();
-        }
 
         DoorOpen = !DoorOpen;
     }

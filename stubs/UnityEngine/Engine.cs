@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
-        public static float time { get; internal set; }
     }
 
     public static class PlayerPrefs

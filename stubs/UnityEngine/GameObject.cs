@@ -12,10 +12,6 @@ namespace UnityEngine
         internal bool activeSelfValue = true;
         string objectName;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             objectName = name;
@@ -37,11 +33,6 @@ namespace UnityEngine
         public int layer { get; set; }
 
         public Transform transform { get; }
-
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
 
         public bool activeSelf
         {

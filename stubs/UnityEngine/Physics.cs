@@ -36,18 +36,17 @@ namespace UnityEngine
 
     public struct ContactPoint
     {
-        public Vector3 point;
     }
 
     /// <summary>
-    /// The host builds one for OnCollisionEnter: the other object, touching at its position.
+    /// The host builds one for OnCollisionEnter: the other object, touching at one point.
     /// </summary>
     public class Collision
     {
         public Collision(GameObject other)
         {
             gameObject = other;
-            contacts = new[] { new ContactPoint { point = other.transform.position } };
+            contacts = new[] { new ContactPoint() };
         }
 
         public GameObject gameObject { get; }
@@ -90,12 +89,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public float distance { get; internal set; }
-
-        public Transform transform
-        {
-            get { return collider.transform; }
-        }
     }
 
     public static class Physics
@@ -130,7 +123,6 @@ namespace UnityEngine
                 {
                     nearest = d;
                     hitInfo.collider = c;
-                    hitInfo.distance = d;
                 }
             }
             return hitInfo.collider != null;
