@@ -1,6 +1,6 @@
-// Stand-in for Unity's Time, PlayerPrefs, Debug, Application, Screen, GUI, Gizmos and
-// RenderSettings: not the engine. PlayerPrefs live for the run, the log goes to the console, and
-// there is no browser, window or drawing.
+// Stand-in for Unity's Time, PlayerPrefs, Debug, Application, Screen, GUI, Gizmos,
+// RenderSettings, Material, Sprite and the inspector attributes: not the engine. PlayerPrefs live
+// for the run, the log goes to the console, and there is no browser, window or drawing.
 using System;
 using System.Collections.Generic;
 
