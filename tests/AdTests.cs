@@ -4,20 +4,11 @@ using Xunit;
 
 public class AdTests : HostTest
 {
-    Shopping Shop()
-    {
-        Shopping shop = Scene.Object("Shop").AddComponent<Shopping>();
-        shop.player = Scene.Object("Player", "Player");
-        shop.DailyRewards = Scene.Object("DailyRewards");
-        shop.DailyRewards.AddComponent<GameSlyce.PlayerData>();
-        return Scene.Wire(shop);
-    }
-
     [Fact]
     public void AWatchedAdMobVideoPaysTheShop500Once()
     {
         PlayerPrefs.SetInt("PLAYER_COINS", 100);
-        Shopping shop = Shop();
+        Shopping shop = Scene.Shop();
         AdMobScript ads = Scene.Object("AdMob").AddComponent<AdMobScript>();
         ads.shop = shop.gameObject;
         shop.RewardIcon.SetActive(false);
@@ -53,7 +44,7 @@ public class AdTests : HostTest
     public void AWatchedIngameVideoPays500OnceAndTheShopSeesIt()
     {
         PlayerPrefs.SetInt("PLAYER_COINS", 100);
-        Shopping shop = Shop();
+        Shopping shop = Scene.Shop();
         RewardVideoChartboostIngame ads = Scene.Object("Chartboost").AddComponent<RewardVideoChartboostIngame>();
         ads.Shop = shop.gameObject;
         Scene.Wire(ads);

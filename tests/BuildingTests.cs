@@ -47,14 +47,23 @@ public class BuildingTests : HostTest
         return placement;
     }
 
-    [Fact]
-    public void APieceIsPlacedOnlyWhileTheInventoryHoldsItsCost()
+    /// <summary>
+    /// With one log: placement mode (E), the next piece (F11), and a frame for the panel's label.
+    /// </summary>
+    EbsFirstPersonPlacement PillarChosen()
     {
         EbsFirstPersonPlacement placement = Placement();
         Scene.Give(inventory, Log, 1);
         Host.Tap(KeyCode.E);
         Host.Tap(KeyCode.F11);
         Host.Frame();
+        return placement;
+    }
+
+    [Fact]
+    public void APieceIsPlacedOnlyWhileTheInventoryHoldsItsCost()
+    {
+        EbsFirstPersonPlacement placement = PillarChosen();
 
         Assert.Equal("Selected Prefab : Wood Pillar", selected.text);
 
@@ -97,11 +106,7 @@ public class BuildingTests : HostTest
     [Fact]
     public void CancelEndsThePreviewAndDestructionRemovesTheAimedPiece()
     {
-        EbsFirstPersonPlacement placement = Placement();
-        Scene.Give(inventory, Log, 1);
-        Host.Tap(KeyCode.E);
-        Host.Tap(KeyCode.F11);
-        Host.Frame();
+        EbsFirstPersonPlacement placement = PillarChosen();
 
         Assert.Equal("Wood Pillar", placement.CurrentPreview.name);
 
@@ -149,7 +154,7 @@ public class BuildingTests : HostTest
         EbsFirstPersonPlacement placement = Scene.Object("BuildingPlacement").AddComponent<EbsFirstPersonPlacement>();
         placement.UseCreativeMode = false;
         placement.SelectPrefab(Piece(piece, 1));
-        Component panel = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(panelType).Invoke(Scene.Object("BuildPanel"), null);
+        Component panel = Scene.Object("BuildPanel").AddComponent(panelType);
         panelType.GetField("BuildItemsImages").SetValue(panel, new[] { Scene.Object("Picture0"), Scene.Object("Picture1"), Scene.Object("Picture2") });
         panelType.GetField("thescript").SetValue(panel, placement);
         Scene.Wire(panel);

@@ -18,8 +18,7 @@ public class LootTests : HostTest
     {
         UI_Inventory inventory = Scene.Inventory();
         CraftingAndHealthMsgs canvas = Scene.Canvas();
-        GameObject source = Scene.Object("Loot");
-        Component loot = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(lootType).Invoke(source, null);
+        Component loot = Scene.Object("Loot").AddComponent(lootType);
         FieldInfo[] items = lootType.GetFields(BindingFlags.Instance | BindingFlags.Public);
         for (int id = 0; id < items.Length; id++)
         {

@@ -51,8 +51,7 @@ public static class Scene
             }
             else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace != null && f.FieldType.Namespace.StartsWith("UnityEngine"))
             {
-                GameObject go = new GameObject(f.Name);
-                f.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(f.FieldType).Invoke(go, null));
+                f.SetValue(script, new GameObject(f.Name).AddComponent(f.FieldType));
             }
             else if (f.FieldType.IsArray)
             {
@@ -114,6 +113,19 @@ public static class Scene
         vitals.clock = weather.gameObject;
         vitals.ChangePlayerSpeeds = player.AddComponent<vp_FPController>();
         return Wire(vitals);
+    }
+
+    /// <summary>
+    /// The shop, its player (tagged Player, with the HUD) and the daily rewards' coin display.
+    /// </summary>
+    public static Shopping Shop()
+    {
+        Shopping shop = Object("Shop").AddComponent<Shopping>();
+        shop.player = Object("Player", "Player");
+        shop.player.AddComponent<vp_SimpleHUD>();
+        shop.DailyRewards = Object("DailyRewards");
+        shop.DailyRewards.AddComponent<GameSlyce.PlayerData>();
+        return Wire(shop);
     }
 
     public static UI_Inventory Inventory()

@@ -12,17 +12,12 @@ public class ShopTests : HostTest
 
     Shopping Shop(int coins)
     {
-        player = Scene.Object("Player", "Player");
-        player.AddComponent<vp_SimpleHUD>();
         inventory = Scene.Inventory();
-        Shopping shop = Scene.Object("Shop").AddComponent<Shopping>();
+        Shopping shop = Scene.Shop();
+        player = shop.player;
         shop.Coins = coins;
-        shop.player = player;
         shop.UltimateInventoryPro = inventory.gameObject;
         shop.Banana = Scene.Item("Banana", Banana);
-        shop.DailyRewards = Scene.Object("DailyRewards");
-        shop.DailyRewards.AddComponent<GameSlyce.PlayerData>();
-        Scene.Wire(shop);
         shop.ShopMenu.SetActive(false);
         shop.FoodItems.SetActive(false);
         shop.BuyBannanaCheck.SetActive(false);

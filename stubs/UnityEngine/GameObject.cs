@@ -67,7 +67,12 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component
         {
-            T c = (T)Activator.CreateInstance(typeof(T), true);
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            Component c = (Component)Activator.CreateInstance(componentType, true);
             c.Attach(this);
             if (activeInHierarchy)
             {
@@ -101,26 +106,12 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            foreach (GameObject go in Host.objects.ToArray())
-            {
-                if (go.name == name && go.activeInHierarchy)
-                {
-                    return go;
-                }
-            }
-            return null;
+            return Host.objects.Find(go => go.name == name && go.activeInHierarchy);
         }
 
         public static GameObject FindWithTag(string tag)
         {
-            foreach (GameObject go in Host.objects.ToArray())
-            {
-                if (go.tag == tag && go.activeInHierarchy)
-                {
-                    return go;
-                }
-            }
-            return null;
+            return Host.objects.Find(go => go.tag == tag && go.activeInHierarchy);
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)

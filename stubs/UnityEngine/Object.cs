@@ -84,20 +84,10 @@ namespace UnityEngine
         {
             foreach (GameObject go in Host.objects.ToArray())
             {
-                if (!go.activeInHierarchy)
+                T found = go.activeInHierarchy ? go.GetComponent<T>() : null;
+                if (found != null)
                 {
-                    continue;
-                }
-                if (go is T)
-                {
-                    return (T)(Object)go;
-                }
-                foreach (Component c in go.components)
-                {
-                    if (c is T found)
-                    {
-                        return found;
-                    }
+                    return found;
                 }
             }
             return null;
@@ -113,9 +103,12 @@ namespace UnityEngine
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             GameObject copy = CopyTree(source, map);
             copy.name = source.name + "(Clone)";
-            copy.transform.localPosition = source.transform.position;
-            copy.transform.localRotation = source.transform.rotation;
-            if (parent != null)
+            if (parent == null)
+            {
+                copy.transform.position = source.transform.position;
+                copy.transform.rotation = source.transform.rotation;
+            }
+            else
             {
                 copy.transform.localPosition = source.transform.localPosition;
                 copy.transform.localRotation = source.transform.localRotation;
