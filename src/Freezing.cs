@@ -1,8 +1,22 @@
 using UnityEngine;
 
 /// <summary>
-/// Switched on by PlayerVitalsExample while its vital is empty, and off again once it refills.
+/// Switched on by PlayerVitalsExample while warmth is empty, and off again once it refills. While
+/// on, it calls damageplayer() on the player's vitals every DamageInterval seconds.
 /// </summary>
 public class Freezing : MonoBehaviour
 {
+    public float DamageInterval = 5;
+
+    float timer;
+
+    void Update()
+    {
+        timer += Time.deltaTime;
+        if (timer >= DamageInterval)
+        {
+            timer = 0;
+            GetComponent<PlayerVitalsExample>().damageplayer();
+        }
+    }
 }

@@ -42,6 +42,12 @@ public class FireTests : HostTest
         Assert.False(cooking.FireReadyForCooking);
         Assert.True(fire.CraftedCampfire.GetComponent<vp_Remover>().enabled);
         Assert.False(fire.enabled);
+
+        // The remover takes the burnt campfire away 10 s after it is switched on.
+        Host.Run(9);
+        Assert.True(fire.CraftedCampfire);
+        Host.Run(1.1f);
+        Assert.False(fire.CraftedCampfire);
     }
 
     PlayerVitalsExample player;

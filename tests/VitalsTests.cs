@@ -224,7 +224,7 @@ public class VitalsTests : HostTest
     }
 
     [Fact]
-    public void AnAppleHealsAndColdDamageEndsTheSurvivalTime()
+    public void AnAppleHealsAndFreezingAndStarvingEndTheSurvivalTime()
     {
         PlayerVitalsExample vitals = Vitals("Player");
         vitals.gameObject.AddComponent<Animator>();
@@ -250,11 +250,15 @@ public class VitalsTests : HostTest
         Host.Run(0.2f);
         Assert.False(canvas.MsgText.enabled);
 
-        while (health.health > 0)
-        {
-            vitals.damageplayer();
-        }
-        Host.Frame();
+        // Cold and hunger each take 10 health every 5 s while warmth and food are empty.
+        vitals.wwarmth = 0;
+        vitals.ffood = 0;
+        Host.Run(6);
+
+        Assert.Equal(65, health.health);
+        Assert.False(survival.DeathScreen.activeSelf);
+
+        Host.Run(20);
 
         Assert.True(survival.DeathScreen.activeSelf);
         Assert.Equal(survival.timer, PlayerPrefs.GetFloat("timer"));
