@@ -44,6 +44,7 @@ public static class Example
         PlayerVitalsExample vitals = player.AddComponent<PlayerVitalsExample>();
         vitals.AdvancedPlayerMobile = player;
         vitals.GameCanvas = messages.gameObject;
+        vitals.ChangePlayerSpeeds = player.AddComponent<vp_FPController>();
         vitals.EatAudio = Prop("EatAudio");
         vitals.HeavyBreathingAudio = Prop("HeavyBreathingAudio");
         vitals.DrowningAudio = Prop("DrowningAudio");

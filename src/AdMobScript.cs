@@ -22,6 +22,12 @@ public class AdMobScript : MonoBehaviour
         this.LoadRewardBasedAd();
     }
 
+    // The ad instance outlives the scene, so the handler leaves it with this object.
+    public void OnDestroy()
+    {
+        rewardBasedVideoAd.OnAdRewarded -= this.HandleOnAdRewarded;
+    }
+
     public void LoadRewardBasedAd()
     {
         string _adUnitId = "YOUR_REWARDED_AD_UNIT_ID";
@@ -42,5 +48,7 @@ public class AdMobScript : MonoBehaviour
         double amount = args.Amount;
         // The coins granted are decided by Shopping, not by the reward's type or amount.
         shop.GetComponent<Shopping>().GiveRewardcoins();
+        // A shown ad is used up, so the next one is loaded for the next show.
+        this.LoadRewardBasedAd();
     }   
 }

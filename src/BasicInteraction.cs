@@ -129,5 +129,12 @@ public class BasicInteraction : MonoBehaviour
                 IsOver = false;
             }
         }
+            // Nothing in reach: the prompt, the hand and the item's name go.
+            else
+            {
+                IsOver = false;
+                hand.GetComponent<UnityEngine.UI.Image>().enabled = false;
+                msgTextInteract.text = string.Empty;
+            }
     }
 }

@@ -115,9 +115,9 @@ public class CheckIfUnderWater : MonoBehaviour {
         else if (truckinwater == true && EnterTrigger.GetComponent<EnterPickup>().incar == true)
             CarUnderWater();
 
-        // Both branches can run in one frame, so the later one wins when the camera is exactly at
-        // the surface height for neither test.
-        if (FPSCamera.transform.position.y > AboveWaterSurface.transform.position.y && playerinwater == false)
+        // Skipped while a driven truck is in the water, so its underwater look is not undone in
+        // the same frame.
+        else if (FPSCamera.transform.position.y > AboveWaterSurface.transform.position.y && playerinwater == false)
         {
             CarUnderWaterFog.SetActive(false);
             BubblesParticle.SetActive(false);
@@ -141,7 +141,7 @@ public class CheckIfUnderWater : MonoBehaviour {
         
 
         // This sets truckundnwater even when the driver is not seated, so the gravity rule above
-        // still applies to an empty truck; only CarAboveWater clears it.
+        // still applies to an empty truck; CarAboveWater and leaving the trigger clear it.
         if (pickup.transform.position.y < AboveWaterSurface.transform.position.y)
         {
             truckundnwater = true;      
@@ -223,6 +223,7 @@ public class CheckIfUnderWater : MonoBehaviour {
         if (other.tag == "Truck")
         {
             truckinwater = false;
+            truckundnwater = false;
         }
 
     }

@@ -113,7 +113,7 @@ public class CheckIfUnderWaterOcean : MonoBehaviour
 
         // Above the surface while out of the water, the under mesh is swapped back for the above
         // mesh.
-        if (FPSCamera.transform.position.y > NewWaterAbove.transform.position.y && playerinwater == false)
+        else if (FPSCamera.transform.position.y > NewWaterAbove.transform.position.y && playerinwater == false)
         {
             CarUnderWaterFog.SetActive(false);
             BubblesParticle.SetActive(false);
@@ -215,6 +215,7 @@ public class CheckIfUnderWaterOcean : MonoBehaviour
         if (other.tag == "Truck")
         {
             truckinwater = false;
+            truckundnwater = false;
         }
     }
 }

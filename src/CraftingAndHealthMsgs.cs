@@ -22,6 +22,11 @@ public class CraftingAndHealthMsgs : MonoBehaviour
     /// </summary>
     public bool invehicle;
 
+    /// <summary>
+    /// Counts the messages shown, so that only the newest message's timer clears the panel.
+    /// </summary>
+    int shown;
+
     // Use this for initialization
     void Start()
     {
@@ -111,15 +116,20 @@ public class CraftingAndHealthMsgs : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call starts a separate timer and none cancels the others, so two messages three seconds
-    /// apart clear the second one after only two seconds, when the first timer ends.
+    /// Each call starts a separate timer; a timer whose message a newer one has replaced ends
+    /// without clearing, so each message stays its full five seconds.
     /// </summary>
     IEnumerator StopMsgs()
     {
 
+        int message = ++shown;
         // Five seconds is hard-coded here and in StopItemPickupsMsgs; change both to keep all
         // messages on the same timing.
         yield return new WaitForSeconds(5);
+        if (message != shown)
+        {
+            yield break;
+        }
 
         PlayerMessages.GetComponent<Image>().enabled = false;
         MsgText.text = string.Empty;
@@ -366,7 +376,12 @@ public class CraftingAndHealthMsgs : MonoBehaviour
     IEnumerator StopItemPickupsMsgs()
     {
 
+        int message = ++shown;
         yield return new WaitForSeconds(5);
+        if (message != shown)
+        {
+            yield break;
+        }
 
         PlayerMessages.GetComponent<Image>().enabled = false;
         MsgText.text = string.Empty;

@@ -9,8 +9,7 @@ public class DisableMeshOnTrees : MonoBehaviour
     public GameObject Leaf1;
     public GameObject Leaf2;
     /// <summary>
-    /// Set to true on exit as well as on enter, so after the first entry it stays true and does not
-    /// track presence.
+    /// True while the player is inside the trigger.
     /// </summary>
     public bool insideTrigger;
     // Use this for initialization
@@ -35,7 +34,7 @@ public class DisableMeshOnTrees : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            insideTrigger = true;
+            insideTrigger = false;
             Leaf1.GetComponent<MeshCollider>().enabled = true;
             Leaf2.GetComponent<MeshCollider>().enabled = true;
             Leaf1.tag = "IOC";

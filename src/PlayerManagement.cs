@@ -81,7 +81,8 @@ public class PlayerManagement : MonoBehaviour {
 
 		if (Input.GetButtonDown ("Sleep")) {
 
-			// Sleep locks movement and the weapon; wakywaky restores both after 5 seconds.
+			// Sleep locks movement and the weapon; wakywaky restores both after 5 seconds, the
+			// weapon only while the sword is drawn.
 			GameObject.Find ("Player").GetComponent<PlayerControl> ().enabled = false;
 			GameObject.Find ("MainCamera").GetComponent<PlayerWeapon> ().enabled = false;
 
@@ -142,7 +143,8 @@ public class PlayerManagement : MonoBehaviour {
 		anim.SetBool (wakeupBool, true);
 		anim.Play ("Elvin_Waking_up", -1, 0f);
 		GameObject.Find ("Player").GetComponent<PlayerControl> ().enabled = true;
-		GameObject.Find ("MainCamera").GetComponent<PlayerWeapon> ().enabled = true;
+		// The weapon comes back only with the sword drawn.
+		GameObject.Find ("MainCamera").GetComponent<PlayerWeapon> ().enabled = swordoutt;
 		anim.Play ("Elvin_Idle", -1, 0f);
 	}
 		

@@ -35,11 +35,14 @@ public class PlayerMsgManager : MonoBehaviour {
 	void Update () {
 
 
+		// Each flag starts one timer and is cleared, so no stale timer hides a later message.
 		if (gotmsg == true) {
+			gotmsg = false;
 			StartCoroutine (Delaymsg ());
 		}
 
 		if (gotmsgspyderdead == true) {
+			gotmsgspyderdead = false;
 			StartCoroutine (Delaymsg1 ());
 		}
 

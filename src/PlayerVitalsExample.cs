@@ -72,6 +72,8 @@ public class PlayerVitalsExample : MonoBehaviour
 	public int isgameloadedfrommenu;
 
 	public vp_FPController ChangePlayerSpeeds;
+	// The controller's own acceleration, given back when the player wakes.
+	private float restedAcceleration;
 
 	public GameObject clock;
 
@@ -109,6 +111,8 @@ public class PlayerVitalsExample : MonoBehaviour
 		{
 			Debug.LogError("<color=red>Null Reference:</color> You must have the UniStorm Editor in your scene and named 'UniStormSystemEditor'. Make sure your C# UniStorm Editor has this name. ");
 		}
+
+		restedAcceleration = ChangePlayerSpeeds.MotorAcceleration;
 	}
 
 	void Update()
@@ -684,10 +688,11 @@ public class PlayerVitalsExample : MonoBehaviour
 
 	/// <summary>
 	/// Waking resets the UniStorm hour and clears the sleep flag, so stamina returns to its normal
-	/// drain and refill rates.
+	/// drain and refill rates and the player its normal acceleration.
 	/// </summary>
 	public void NotTired()
 	{
+		ChangePlayerSpeeds.MotorAcceleration = restedAcceleration;
 		clock.GetComponent<UniStorm_Clock_C>().ResetHour();
 		clock.GetComponent<UniStorm_Clock_C>().sleeping = false;
 		NeedsSleep = false;

@@ -34,6 +34,12 @@ public class RewardVideoChartboostIngame : MonoBehaviour
 
     }
 
+    // The event is static, so the handler leaves it while this component is off or gone.
+    private void OnDisable()
+    {
+        ChartboostSDK.Chartboost.didCompleteRewardedVideo -= didCompleteRewardedVideo;
+    }
+
     public void ShowRewardBasedAd()
     {
         ChartboostSDK.Chartboost.showRewardedVideo(ChartboostSDK.CBLocation.Default);

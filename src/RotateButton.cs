@@ -16,17 +16,18 @@ public class RotateButton : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// A set flag stays set, so the object turns 90 degrees every frame. With both flags set,
-		// the turns cancel.
+		// Each button press turns the object 90 degrees once.
 		if (_rotateHeaterOn == true) {
 
 			transform.Rotate(new Vector3(0, 0, -90) );
+			_rotateHeaterOn = false;
 
 		}
 
 		if (_rotateHeaterOff == true) {
 
 			transform.Rotate(new Vector3(0, 0, 90) );
+			_rotateHeaterOff = false;
 		}
 
 

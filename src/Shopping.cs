@@ -201,9 +201,8 @@ public class Shopping : MonoBehaviour {
 			// GoAwaySound can still play while time is frozen.
 			Time.timeScale = 0; AudioListener.pause = false;	}
 		if (GamePaused == false) {
-			// Outside the shop the listener is set to paused every frame, which mutes audio routed
-			// through the listener for as long as GamePaused stays false.
-			Time.timeScale = 1; AudioListener.pause = true;	}
+			// Outside the shop the listener plays, so the game's audio is heard.
+			Time.timeScale = 1; AudioListener.pause = false;	}
 		// Another component sets adwatched to 1 to request a reward; resetting it to 0 right after
 		// the grant makes each request pay 500 coins exactly once. Any other value is ignored.
 		if (adwatched == 1) {

@@ -41,9 +41,10 @@ public class SurvivalTime : MonoBehaviour {
         else if (StopTime == true)
         {
             DeathScreen.SetActive(true);
-            // Runs every frame after death and overwrites the stored value with this run's time,
-            // whether it is longer or shorter.
-            PlayerPrefs.SetFloat("timer", timer);
+            // Runs every frame after death and stores this run's time only when it beats the
+            // stored best.
+            if (timer > PlayerPrefs.GetFloat("timer"))
+                PlayerPrefs.SetFloat("timer", timer);
             BestSurvivalTime = PlayerPrefs.GetFloat("timer");
             BestSurvivalTimeText.text = timerFormatted.ToString();
         }

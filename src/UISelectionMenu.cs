@@ -38,16 +38,16 @@ public class UISelectionMenu : MonoBehaviour {
 
             foreach (UISelectionMenuItem Item in Items)
             {
-                // A null item, or one without a prefab, returns from Start, so no further entries
-                // are built.
+                // A null item, or one without a prefab, is skipped; the other entries are still
+                // built.
                 if(Item == null)
                 {
-                    return;
+                    continue;
                 }
                 
                 if(Item.Prefab == null)
                 {
-                    return;
+                    continue;
                 }
 
                 if (Item.Prefab.Id == Prefab.Id)

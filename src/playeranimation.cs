@@ -45,8 +45,8 @@ public class PlayerAnimation : MonoBehaviour {
 			moveX *= 3f;
 			moveZ *= 3f;
 		}
-		// Velocity is replaced every frame, so y is always zero.
-		rbody.velocity = new Vector3 (moveX,0,moveZ);
+		// Only the walking velocity is replaced each frame; y keeps what gravity gave it.
+		rbody.velocity = new Vector3 (moveX,rbody.velocity.y,moveZ);
 
 
 	}

@@ -15,13 +15,24 @@ public class AdTests : HostTest
         Host.Frame();
 
         ads.ShowRewardBasedAd();
-        ads.ShowRewardBasedAd();
         Host.Frame();
 
         Assert.Equal(600, PlayerPrefs.GetInt("PLAYER_COINS"));
         Assert.Equal("600", shop.CoinsText.text);
         Assert.Equal(600, shop.DailyRewards.GetComponent<GameSlyce.PlayerData>().Coins);
         Assert.True(shop.RewardIcon.activeSelf);
+
+        // The next ad is loaded after a reward, and the script of a reloaded scene is paid alone.
+        ads.ShowRewardBasedAd();
+        Assert.Equal(1100, PlayerPrefs.GetInt("PLAYER_COINS"));
+        Object.Destroy(ads.gameObject);
+        Host.Frame();
+        AdMobScript reloaded = Scene.Object("AdMob").AddComponent<AdMobScript>();
+        reloaded.shop = shop.gameObject;
+        Host.Frame();
+        reloaded.ShowRewardBasedAd();
+
+        Assert.Equal(1600, PlayerPrefs.GetInt("PLAYER_COINS"));
     }
 
     [Fact]

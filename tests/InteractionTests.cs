@@ -51,6 +51,11 @@ public class InteractionTests : HostTest
         Assert.True(door.TentZipDoor.transform.rotation == Quaternion.identity);
 
         door.gameObject.SetActive(false);
+        Host.Frame();
+
+        Assert.False(hand.enabled);
+
+        hand.enabled = true;
         Aimed("Rock");
         Host.Frame();
 

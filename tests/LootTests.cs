@@ -70,5 +70,10 @@ public class LootTests : HostTest
         Assert.False(messages.PlayerMessages.GetComponent<Image>().enabled);
         Assert.False(messages.MsgText.enabled);
         Assert.False(messages.gotmsgspyderdead);
+
+        // The spider's timer is spent: the next message keeps its own time.
+        canvas.PistolMsgs();
+        Host.Run(4.9f);
+        Assert.True(canvas.PlayerMessages.GetComponent<Image>().enabled);
     }
 }

@@ -54,6 +54,7 @@ public class ShopTests : HostTest
         Host.Frame();
 
         Assert.Equal(1, Time.timeScale);
+        Assert.False(AudioListener.pause);
         Assert.True(player.GetComponent<vp_SimpleHUD>().enabled);
         Assert.False(shop.ShopMenu.activeSelf);
     }

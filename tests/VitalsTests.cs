@@ -250,6 +250,11 @@ public class VitalsTests : HostTest
         Host.Run(0.2f);
         Assert.False(canvas.MsgText.enabled);
 
+        // The apple's timer is spent: the next message keeps its own time.
+        messages.spiderdead();
+        Host.Run(3.9f);
+        Assert.True(canvas.MsgText.enabled);
+
         // Cold and hunger each take 10 health every 5 s while warmth and food are empty.
         vitals.wwarmth = 0;
         vitals.ffood = 0;
@@ -314,6 +319,7 @@ public class VitalsTests : HostTest
 
         vitals.NotTired();
 
+        Assert.Equal(0.18f, vitals.ChangePlayerSpeeds.MotorAcceleration);
         Assert.Equal(6, weather.hourCounter);
         Assert.False(clock.sleeping);
         Assert.False(vitals.SleepWarningMsg.activeSelf);

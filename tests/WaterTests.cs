@@ -104,6 +104,26 @@ public class WaterTests : HostTest
     }
 
     [Fact]
+    public void ATruckDrivenUnderTheOceanAndOutFallsAgain()
+    {
+        Player();
+        CheckIfUnderWaterOcean ocean = Check<CheckIfUnderWaterOcean>();
+        ocean.EnterTrigger.GetComponent<EnterPickup>().incar = true;
+        Scene.Enter(ocean, truck);
+        truck.transform.position = new Vector3(0, -2, 0);
+        Host.Run(0.1f);
+
+        Assert.False(truck.GetComponent<Rigidbody>().useGravity);
+
+        Scene.Exit(ocean, truck);
+        truck.transform.position = new Vector3(0, 1, 0);
+        Host.Frame();
+
+        Assert.True(truck.GetComponent<Rigidbody>().useGravity);
+        Assert.Equal(1500, truck.GetComponent<Rigidbody>().mass);
+    }
+
+    [Fact]
     public void TheLakeAndOceanChecksTakeTurns()
     {
         Player();

@@ -121,6 +121,16 @@ public class WorldTests : HostTest
         Assert.Equal(3725, survival.timer, 1);
         Assert.Equal(survival.timer, PlayerPrefs.GetFloat("timer"));
         Assert.Equal("01h:02m", survival.BestSurvivalTimeText.text);
+
+        // A shorter next run keeps the stored best.
+        UnityEngine.Object.Destroy(survival.gameObject);
+        SurvivalTime next = Scene.Wire(Scene.Object("SurvivalTime").AddComponent<SurvivalTime>());
+        Host.Run(1);
+        next.playerdead();
+        Host.Frame();
+
+        Assert.Equal(survival.timer, PlayerPrefs.GetFloat("timer"));
+        Assert.Equal(survival.timer, next.BestSurvivalTime);
     }
 
     [Fact]
@@ -190,6 +200,7 @@ public class WorldTests : HostTest
         PlayerWeapon weapon = mainCamera.GetComponent<PlayerWeapon>();
         PlayerControl control = namedPlayer.GetComponent<PlayerControl>();
         weapon.enabled = true;
+        manager.swordoutt = true;
 
         Host.Press("Sleep");
         Host.Run(4.9f);
@@ -213,14 +224,15 @@ public class WorldTests : HostTest
         Animation arms = swim.SwimmingArms.AddComponent<Animation>();
         Host.SetAxis("Horizontal", 1);
         Host.SetAxis("Vertical", 1);
+        rigidbody.velocity = new Vector3(0, -3, 0);
         Host.Frame();
 
-        Assert.True(new Vector3(0.4f, 0, 1) == rigidbody.velocity);
+        Assert.True(new Vector3(0.4f, -3, 1) == rigidbody.velocity);
 
         Host.SetAxis("Vertical", -1);
         Host.Frame();
 
-        Assert.True(new Vector3(0, 0, -1) == rigidbody.velocity);
+        Assert.True(new Vector3(0, -3, -1) == rigidbody.velocity);
 
         body.transform.position = new Vector3(0, 0, 1);
         Host.Frame();
@@ -285,7 +297,7 @@ public class WorldTests : HostTest
         Assert.True(heater.transform.rotation == Quaternion.Euler(0, 0, 90));
 
         heater.HeaterOn();
-        Host.Frame();
+        Host.Run(0.04f);
 
         Assert.True(heater.transform.rotation == Quaternion.identity);
     }
