@@ -26,35 +26,25 @@ public class AddBigAnimalLootInventory : MonoBehaviour
 
     public void giveLoot()
     {
-        GameObject RandomItemA = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemB = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemC = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemD = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemE = Instantiate(Fat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fat));
 
-        GameObject RandomItemF = Instantiate(Fat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemF);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fat));
 
-        GameObject RandomItemG = Instantiate(Fat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemG);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fat));
 
-        GameObject RandomItemH = Instantiate(Cloth);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemH);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Cloth));
 
-        GameObject RandomItemI = Instantiate(Cloth);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemI);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Cloth));
 
-        GameObject RandomItemJ= Instantiate(Cloth);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemJ);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Cloth));
 
         // The UI is refreshed once after all ten pickups rather than after each one.
         inventory.GetComponent<UI_Inventory>().UpdateInventoryUI();

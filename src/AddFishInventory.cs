@@ -22,8 +22,7 @@ public class AddFishInventory : MonoBehaviour
 
     public void giveLoot()
     {
-        GameObject RandomItemA = Instantiate(Fish);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fish));
 
         inventory.GetComponent<UI_Inventory>().UpdateInventoryUI();
 

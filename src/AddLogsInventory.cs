@@ -25,26 +25,19 @@ public class AddLogsInventory : MonoBehaviour
 
     public void givelogs()
     {
-        GameObject RandomItemA = Instantiate(log);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(log));
 
-        GameObject RandomItemB = Instantiate(log);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(log));
 
-        GameObject RandomItemC = Instantiate(log);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(log));
 
-        GameObject RandomItemD = Instantiate(log);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(log));
 
-        GameObject RandomItemE = Instantiate(log);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(log));
 
-        GameObject RandomItemF = Instantiate(leaf);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemF);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(leaf));
 
-        GameObject RandomItemG = Instantiate(leaf);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemG);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(leaf));
 
         // The refresh comes after the seven pickups so the display shows the final totals.
         inventory.GetComponent<UI_Inventory>().UpdateInventoryUI();

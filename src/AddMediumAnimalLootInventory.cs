@@ -23,23 +23,17 @@ public class AddMediumAnimalLootInventory : MonoBehaviour
 
     public void giveLoot()
     {
-        GameObject RandomItemA = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemB = Instantiate(Meat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Meat));
 
-        GameObject RandomItemC = Instantiate(Fat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fat));
 
-        GameObject RandomItemD = Instantiate(Fat);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Fat));
 
-        GameObject RandomItemE = Instantiate(Cloth);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Cloth));
 
-        GameObject RandomItemF = Instantiate(Cloth);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemF);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Cloth));
 
         // One UI refresh after all six pickups, then the medium animal message.
         inventory.GetComponent<UI_Inventory>().UpdateInventoryUI();

@@ -26,35 +26,25 @@ public class AddMetalOreInventory : MonoBehaviour
 
     public void giveRocks()
     {
-        GameObject RandomItemA = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemB = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemC = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemD = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemE = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemF = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemF);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemG = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemG);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemH = Instantiate(MetalRock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemH);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(MetalRock));
 
-        GameObject RandomItemI = Instantiate(Rock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemI);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Rock));
 
-        GameObject RandomItemJ = Instantiate(Rock);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemJ);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Rock));
 
 
         // A single refresh after the ten pickups keeps the displayed counts in step.

@@ -24,35 +24,25 @@ public class AddMonsterLootInventory : MonoBehaviour
 
     public void giveLoot()
     {
-        GameObject RandomItemA = Instantiate(Bbomb);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Bbomb));
 
-        GameObject RandomItemB = Instantiate(Bbomb);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Bbomb));
 
-        GameObject RandomItemC = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemD = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemE = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemF = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemF);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemG = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemG);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemH = Instantiate(Metal);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemH);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Metal));
 
-        GameObject RandomItemI = Instantiate(C4);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemI);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(C4));
 
-        GameObject RandomItemJ = Instantiate(C4);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemJ);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(C4));
 
         // Refresh and message come only after every pickup has been made.
         inventory.GetComponent<UI_Inventory>().UpdateInventoryUI();

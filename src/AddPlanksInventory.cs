@@ -22,20 +22,15 @@ public class AddPlanksInventory : MonoBehaviour
 
     public void givePlanks()
     {
-        GameObject RandomItemA = Instantiate(Plank);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemA);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Plank));
 
-        GameObject RandomItemB = Instantiate(Plank);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemB);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Plank));
 
-        GameObject RandomItemC = Instantiate(Plank);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemC);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Plank));
 
-        GameObject RandomItemD = Instantiate(Plank);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemD);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Plank));
 
-        GameObject RandomItemE = Instantiate(Plank);
-        inventory.GetComponent<UI_Inventory>().PickupItem(RandomItemE);
+        inventory.GetComponent<UI_Inventory>().PickupItem(Instantiate(Plank));
 
 
         // One refresh after all five pickups so the display matches the final count.

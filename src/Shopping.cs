@@ -352,8 +352,7 @@ public class Shopping : MonoBehaviour {
 			GivePlayerItemText.text = "谢谢 / 香蕉已添加到库存中";
 			// A fresh copy of the item object is spawned and handed to the inventory for each
 			// purchase; Banana itself is not consumed.
-			GameObject spawned = Instantiate(Banana);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Banana));
 			// The inventory UI is redrawn once after all pickups rather than after each one.
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
@@ -377,8 +376,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 青苹果已添加到库存中";
-			GameObject spawned = Instantiate(GreenApple);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(GreenApple));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -401,8 +399,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 水瓶已添加到库存中";
-			GameObject spawned = Instantiate(PurifiedWaterBottle);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(PurifiedWaterBottle));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -425,8 +422,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 碳酸水已添加到库存中";
-			GameObject spawned = Instantiate(FizzyLoca);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(FizzyLoca));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -449,8 +445,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 金枪鱼罐头已添加到库存中";
-			GameObject spawned = Instantiate(TunaFish);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(TunaFish));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -473,8 +468,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 医药包已添加到库存中";
-			GameObject spawned = Instantiate(Medkit);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Medkit));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -497,8 +491,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 布料已添加到库存中";
-			GameObject spawned = Instantiate(Cloth);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Cloth));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -594,8 +587,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了散弹枪子弹";
-			GameObject spawned = Instantiate(ShotGunShells);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(ShotGunShells));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -618,8 +610,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了狙击枪子弹";
-			GameObject spawned = Instantiate(SniperBullets);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(SniperBullets));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -642,8 +633,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了手枪子弹";
-			GameObject spawned = Instantiate(PistolBullets);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(PistolBullets));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -666,8 +656,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了SMG枪子弹";
-			GameObject spawned = Instantiate(SMGBullets);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(SMGBullets));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -690,8 +679,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了左轮手枪子弹";
-			GameObject spawned = Instantiate(RevolverBullets);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(RevolverBullets));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -714,8 +702,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 添加了突击步枪子弹";
-			GameObject spawned = Instantiate(AssaultRifleBullets);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(AssaultRifleBullets));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -738,8 +725,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 燃料已添加到库存中";
-			GameObject spawned = Instantiate(Fuel);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Fuel));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -774,26 +760,16 @@ public class Shopping : MonoBehaviour {
 			// Each unit is a separate instance passed to PickupItem; a single instance does not
 			// stand for a stack. Changing the count here also requires changing the number in the
 			// message.
-			GameObject spawned = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
-			GameObject spawned2 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned2);
-			GameObject spawned3 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned3);
-			GameObject spawned4 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned4);
-			GameObject spawned5 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned5);
-			GameObject spawned6 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned6);
-			GameObject spawned7 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned7);
-			GameObject spawned8 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned8);
-			GameObject spawned9 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned9);
-			GameObject spawned10 = Instantiate(WoodPlank);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned10);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(WoodPlank));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -819,46 +795,26 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 20 x 原木已添加到库存中";
-			GameObject spawned = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
-			GameObject spawned2 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned2);
-			GameObject spawned3 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned3);
-			GameObject spawned4 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned4);
-			GameObject spawned5 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned5);
-			GameObject spawned6 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned6);
-			GameObject spawned7 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned7);
-			GameObject spawned8 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned8);
-			GameObject spawned9 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned9);
-			GameObject spawned10 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned10);
-			GameObject spawned11 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned11);
-			GameObject spawned12 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned12);
-			GameObject spawned13 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned13);
-			GameObject spawned14 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned14);
-			GameObject spawned15 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned15);
-			GameObject spawned16 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned16);
-			GameObject spawned17 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned17);
-			GameObject spawned18 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned18);
-			GameObject spawned19 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned19);
-			GameObject spawned20 = Instantiate(LogPickup);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned20);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(LogPickup));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -884,46 +840,26 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 20 x 石头已添加到库存中";
-			GameObject spawned = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
-			GameObject spawned2 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned2);
-			GameObject spawned3 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned3);
-			GameObject spawned4 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned4);
-			GameObject spawned5 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned5);
-			GameObject spawned6 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned6);
-			GameObject spawned7 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned7);
-			GameObject spawned8 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned8);
-			GameObject spawned9 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned9);
-			GameObject spawned10 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned10);
-			GameObject spawned11 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned11);
-			GameObject spawned12 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned12);
-			GameObject spawned13 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned13);
-			GameObject spawned14 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned14);
-			GameObject spawned15 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned15);
-			GameObject spawned16 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned16);
-			GameObject spawned17 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned17);
-			GameObject spawned18 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned18);
-			GameObject spawned19 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned19);
-			GameObject spawned20 = Instantiate(Stone);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned20);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Stone));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -950,46 +886,26 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 20 x 金属已添加到库存中";
-			GameObject spawned = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
-			GameObject spawned2 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned2);
-			GameObject spawned3 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned3);
-			GameObject spawned4 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned4);
-			GameObject spawned5 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned5);
-			GameObject spawned6 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned6);
-			GameObject spawned7 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned7);
-			GameObject spawned8 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned8);
-			GameObject spawned9 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned9);
-			GameObject spawned10 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned10);
-			GameObject spawned11 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned11);
-			GameObject spawned12 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned12);
-			GameObject spawned13 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned13);
-			GameObject spawned14 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned14);
-			GameObject spawned15 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned15);
-			GameObject spawned16 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned16);
-			GameObject spawned17 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned17);
-			GameObject spawned18 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned18);
-			GameObject spawned19 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned19);
-			GameObject spawned20 = Instantiate(Metal);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned20);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Metal));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1012,8 +928,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 施工锤已添加到库存中";
-			GameObject spawned = Instantiate(Hammer);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Hammer));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1036,8 +951,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 斧头已添加到库存中";
-			GameObject spawned = Instantiate(Axe);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Axe));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1060,8 +974,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 鹤嘴锄已添加到库存中";
-			GameObject spawned = Instantiate(Pickaxe);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Pickaxe));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1084,8 +997,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 1 x 鱼竿已添加到库存中";
-			GameObject spawned = Instantiate(FishingRod);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(FishingRod));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1108,8 +1020,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 狙击步枪已添加到库存中";
-			GameObject spawned = Instantiate(SniperRifle);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(SniperRifle));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1132,8 +1043,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 散弹枪已添加到库存中";
-			GameObject spawned = Instantiate(Shotgun);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Shotgun));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1156,8 +1066,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 手枪已添加到库存中";
-			GameObject spawned = Instantiate(Pistol);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Pistol));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1180,8 +1089,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / SMG 已添加到库存中";
-			GameObject spawned = Instantiate(SMG);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(SMG));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1204,8 +1112,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 左轮手枪已添加到库存中";
-			GameObject spawned = Instantiate(Revolver);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(Revolver));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
@@ -1228,8 +1135,7 @@ public class Shopping : MonoBehaviour {
 			CoinsText.text = Coins.ToString ();
 			CashSound.GetComponent<AudioSource> ().Play ();
 			GivePlayerItemText.text = "谢谢 / 突击步枪已添加到库存中";
-			GameObject spawned = Instantiate(AssaultRifle);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (spawned);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (Instantiate(AssaultRifle));
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 		else
