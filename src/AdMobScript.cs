@@ -44,8 +44,6 @@ public class AdMobScript : MonoBehaviour
 
     public void HandleOnAdRewarded(object sender, Reward args)
     {
-        string type = args.Type;
-        double amount = args.Amount;
         // The coins granted are decided by Shopping, not by the reward's type or amount.
         shop.GetComponent<Shopping>().GiveRewardcoins();
         // A shown ad is used up, so the next one is loaded for the next show.

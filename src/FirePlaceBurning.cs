@@ -60,7 +60,7 @@ public class FirePlaceBurning : MonoBehaviour
 
     public void spawn()
     {
-        GameObject Charcoal1 = Instantiate(Charcoal, spawncharcpos.transform.position, spawncharcpos.transform.rotation);
+        Instantiate(Charcoal, spawncharcpos.transform.position, spawncharcpos.transform.rotation);
         dospawn = true;
     }
 

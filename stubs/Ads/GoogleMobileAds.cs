@@ -25,8 +25,6 @@ namespace GoogleMobileAds.Api
 
     public class Reward : EventArgs
     {
-        public string Type { get; set; } = string.Empty;
-        public double Amount { get; set; }
     }
 
     public class RewardBasedVideoAd
