@@ -65,7 +65,7 @@ public class BasicInteraction : MonoBehaviour
             if (Physics.Raycast(ray, out Hit, InteractionDistance))
             {
             	 if(Hit.collider.GetComponent<TentDoor>() != null){
-            	 	hand.GetComponent<UnityEngine.UI.Image>().enabled = true;
+            	 	hand.enabled = true;
 		    		if(!Hit.collider.GetComponent<TentDoor>().open && CF2Input.GetKeyUp(InteractionKey)){
 		    			Hit.collider.GetComponent<TentDoor>().openzip();
 		    		}
@@ -75,16 +75,16 @@ public class BasicInteraction : MonoBehaviour
 		    		}
 				}
                 else if(Hit.collider.GetComponent<TentDoor>() == null){
-                	hand.GetComponent<UnityEngine.UI.Image>().enabled = false;
+                	hand.enabled = false;
                 }	
 
                 if (Physics.Raycast(ray, out Hit, InteractionDistance))
             	{
             	 if(Hit.collider.GetComponent<TentDoor>() != null){
-		    		hand.GetComponent<UnityEngine.UI.Image>().enabled = true;
+		    		hand.enabled = true;
 				}
                 else if(Hit.collider.GetComponent<TentDoor>() == null){
-                	hand.GetComponent<UnityEngine.UI.Image>().enabled = false;
+                	hand.enabled = false;
                 }	
             }	
 
@@ -133,7 +133,7 @@ public class BasicInteraction : MonoBehaviour
             else
             {
                 IsOver = false;
-                hand.GetComponent<UnityEngine.UI.Image>().enabled = false;
+                hand.enabled = false;
                 msgTextInteract.text = string.Empty;
             }
     }

@@ -66,21 +66,21 @@ public class CheckIfUnderWaterOcean : MonoBehaviour
 
         if (CF2Input.GetAxisRaw("Horizontal") != 0 && AirBar.GetComponent<Image>().enabled == false && playerinwater == true)
         {
-            splash.GetComponent<AudioSource>().enabled = true;
+            splash.enabled = true;
         }
         if (CF2Input.GetAxisRaw("Horizontal") == 0)
         {
 
-            splash.GetComponent<AudioSource>().enabled = false;
+            splash.enabled = false;
         }
         if (CF2Input.GetAxisRaw("Vertical") != 0 && AirBar.GetComponent<Image>().enabled == false && playerinwater == true)
         {
-            splash1.GetComponent<AudioSource>().enabled = true;
+            splash1.enabled = true;
         }
         if (CF2Input.GetAxisRaw("Vertical") == 0)
         {
 
-            splash1.GetComponent<AudioSource>().enabled = false;
+            splash1.enabled = false;
         }
 
 
