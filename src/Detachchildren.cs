@@ -6,11 +6,11 @@ public class Detachchildren : MonoBehaviour
 
     void Start()
     {
-        foreach (GameObject syaff in stufftodetach)
+        foreach (GameObject thing in stufftodetach)
         {
             // Unparents each object at start so it stops following this one, keeping its world
             // position.
-            syaff.transform.parent = null;
+            thing.transform.parent = null;
         }
     }
 }

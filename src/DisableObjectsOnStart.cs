@@ -26,9 +26,9 @@ public class DisableObjectsOnStart : MonoBehaviour
 
         yield return new WaitForSeconds(5);
 
-        foreach (GameObject lol in stufftodisable)
+        foreach (GameObject thing in stufftodisable)
         {
-            lol.SetActive(false);
+            thing.SetActive(false);
             DeadMan = false;
             StopCoroutine(Example());
         }

@@ -52,14 +52,13 @@ public class UISelectionMenu : MonoBehaviour {
 
                 if (Item.Prefab.Id == Prefab.Id)
                 {
-                    // Inside the loop, this local shadows the static Instance field.
-                    GameObject Instance = Instantiate(Entry, Content, false);
+                    GameObject Slot = Instantiate(Entry, Content, false);
 
-                    Instance.GetComponent<UISelectionMenuSlot>().SetUI(Item);
+                    Slot.GetComponent<UISelectionMenuSlot>().SetUI(Item);
 
                     // Prefab is declared inside the loop body, so each listener captures its own
                     // prefab.
-                    Instance.GetComponent<UISelectionMenuSlot>().Handle.onClick.AddListener(() =>
+                    Slot.GetComponent<UISelectionMenuSlot>().Handle.onClick.AddListener(() =>
                     {
                         OnHandleClick(Prefab);
                     });
